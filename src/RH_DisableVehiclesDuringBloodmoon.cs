@@ -11,8 +11,8 @@ public class RH_DisableVehiclesDuringBloodmoon
 		public void Start()
 		{
 			Debug.Log(" Loading Patch : " + base.GetType().ToString());
-			HarmonyLib.Harmony val = new HarmonyLib.Harmony(base.GetType().ToString());
-			val.PatchAll(Assembly.GetExecutingAssembly());
+			HarmonyLib.Harmony harmony = new HarmonyLib.Harmony(base.GetType().ToString());
+			harmony.PatchAll(Assembly.GetExecutingAssembly());
 		}
 	}
 
@@ -27,8 +27,8 @@ public class RH_DisableVehiclesDuringBloodmoon
 			int @int = GameStats.GetInt(EnumGameStats.BloodMoonDay);
 			// Night spans two days: from 22:00 on the blood moon day, and up to 06:00 on the
 			// following day. The dayCount > 1 check keeps the morning case off day one.
-			bool flag = (dayCount == @int && SkyManager.TimeOfDay() >= 22f) || (dayCount > 1 && dayCount == @int + 1 && SkyManager.TimeOfDay() <= 6f);
-			if (flag)
+			bool isBloodMoonNight = (dayCount == @int && SkyManager.TimeOfDay() >= 22f) || (dayCount > 1 && dayCount == @int + 1 && SkyManager.TimeOfDay() <= 6f);
+			if (isBloodMoonNight)
 			{
 				// stopEngine is not public, so it is reached through reflection.
 				MethodInfo method = AccessTools.Method(typeof(VPEngine), "stopEngine", null, null);
