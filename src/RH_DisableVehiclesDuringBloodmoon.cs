@@ -10,8 +10,8 @@ public class RH_DisableVehiclesDuringBloodmoon
 	{
 		public void Start()
 		{
-			Debug.Log(" Loading Patch : " + base.GetType().ToString());
-			HarmonyLib.Harmony harmony = new HarmonyLib.Harmony(base.GetType().ToString());
+			Debug.Log(" Loading Patch : " + GetType().ToString());
+			HarmonyLib.Harmony harmony = new HarmonyLib.Harmony(GetType().ToString());
 			harmony.PatchAll(Assembly.GetExecutingAssembly());
 		}
 	}
@@ -31,7 +31,7 @@ public class RH_DisableVehiclesDuringBloodmoon
 			if (isBloodMoonNight)
 			{
 				// stopEngine is not public, so it is reached through reflection.
-				MethodInfo method = AccessTools.Method(typeof(VPEngine), "stopEngine", null, null);
+				MethodInfo method = AccessTools.Method(typeof(VPEngine), "stopEngine");
 				method.Invoke(__instance, new object[]
 				{
 					false
